@@ -1,0 +1,25 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class Lab_tp_5_script : MonoBehaviour
+{
+
+    private Animator anim;
+
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        anim = GetComponent<Animator>();
+        StartCoroutine(On());
+    }
+
+
+    IEnumerator On()
+    {
+
+        yield return new WaitForSeconds(6);
+        anim.SetTrigger("ON");
+    }
+}

@@ -1,0 +1,19 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+public class Scientist_no_face_5_script : MonoBehaviour
+{
+    private Animator anim;
+
+    void Start()
+    {
+        anim = GetComponent<Animator>();
+        StartCoroutine(On());
+    }
+
+    IEnumerator On(){
+          yield return new WaitForSeconds(11);
+          anim.SetTrigger("ON");
+        }
+}
