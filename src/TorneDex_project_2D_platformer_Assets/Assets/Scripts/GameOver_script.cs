@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class Gam_Over_script : MonoBehaviour
+public class GameOver_script : MonoBehaviour
 {
     
 

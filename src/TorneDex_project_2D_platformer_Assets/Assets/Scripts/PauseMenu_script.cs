@@ -5,6 +5,7 @@ public class PauseMenu_script : MonoBehaviour
     public static bool GameIsPaused = false;
 
    public GameObject pauseMenuUI;
+   public GameObject howToPlayUI;
     void Update()
     {
         if(Input.GetKeyDown(KeyCode.Escape))
@@ -22,6 +23,7 @@ public class PauseMenu_script : MonoBehaviour
     public void Resume()
     {
         pauseMenuUI.SetActive(false);
+        howToPlayUI.SetActive(false);
         Time.timeScale = 1f;
         GameIsPaused = false;
     }
@@ -41,6 +43,7 @@ public class PauseMenu_script : MonoBehaviour
 
     public void HowToPlay()
     {
-        
+        pauseMenuUI.SetActive(false);
+        howToPlayUI.SetActive(true);
     }
 }
