@@ -21,8 +21,8 @@ while (!Application.isQuitCalled && (line = Console.ReadLine()) != null)
     Input.Hold(words.Skip(1).ToArray());
     for (int frame = 0; frame < Math.Round(seconds * 60) && !Application.isQuitCalled; frame++) Application.RunFrame(1f / 60);
     var player = Level1.player;
-    Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0,6:F2}s  {1}  player {2}  lives {3}  scientist {4}{5}",
+    Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0,6:F2}s  {1}  player {2}  lives {3}  scientist {4}  {5}",
         Time.time, SceneManager.activeScene, player != null ? $"({player.transform.position.x:F2}, {player.transform.position.y:F2})" : "none",
         Level1.lives != null ? Level1.lives.text.text : "none", Level1.scientist != null ? Level1.scientist.health.ToString() : "gone",
-        PauseMenu_script.GameIsPaused ? "  paused" : ""));
+        PauseMenu_script.GameIsPaused ? "paused" : "playing"));
 }

@@ -19,8 +19,7 @@ namespace UnityEngine
         public override bool Equals(object o) => o is Object other && this == other;
         public override int GetHashCode() => base.GetHashCode();
 
-        public static void Destroy(Object obj) => Destroy(obj, 0f);
-        public static void Destroy(Object obj, float t) => Application.doomed.Add((obj, Time.now + t));
+        public static void Destroy(Object obj, float t = 0f) => Application.doomed.Add((obj, Time.now + t));
 
         internal static void Kill(Object obj)
         {

@@ -26,12 +26,12 @@ public class EnemyTests
         Assert.True(balls[3] != null);
     }
 
-    static T Walker<T>(string name, float x, float y, float speed, Transform groundCheck = null) where T : Component, new()
+    static T Walker<T>(string name, float x, float y, float speed) where T : Component, new()
     {
         var walker = Scene.Make(name, x, y);
         walker.AddComponent<Animator>();
         walker.AddComponent<BoxCollider2D>(new { isTrigger = true });
-        return walker.AddComponent<T>(new { speed, distance = 1f, groundCheckNew = groundCheck ?? walker.transform });
+        return walker.AddComponent<T>(new { speed, distance = 1f, groundCheckNew = walker.transform });
     }
 
     [Fact]

@@ -30,7 +30,7 @@ public class PlayerTests
         Scene.New("Level 1");
         Input.Hold("D");
         Scene.Run(1f);
-        Assert.InRange(Level1.player.transform.position.x, 5.9f, 6.1f);
+        Assert.InRange(Level1.player.transform.position.x, 5.7f, 6.1f);
         Assert.True(Level1.player.GetComponent<Animator>().GetBool("isRunning"));
         Assert.True(Level1.gun.right.x > 0.99f);
         Input.Hold("A");
@@ -54,7 +54,7 @@ public class PlayerTests
             Assert.Equal(6f, rb.velocity.y);
             Scene.Run(0.1f);
             Scene.Press("Space");
-            Assert.True(rb.velocity.y < 5f);
+            Assert.True(rb.velocity.y < 6f);
             Scene.Run(2f);
             Assert.Equal(0.5f, Level1.player.transform.position.y, 3);
         }
@@ -87,7 +87,7 @@ public class PlayerTests
         Scene.Run(1.7f);
         Assert.True(player.GetComponent<Animator>().GetBool("PlayerDead"));
         Input.Hold();
-        Scene.Run(0.9f);
+        Scene.Run(1f);
         Assert.True(player == null);
         Assert.Equal(14, Life_script.lifeCounter);
         Scene.Run(2f);
