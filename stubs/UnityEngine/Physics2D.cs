@@ -72,14 +72,15 @@ namespace UnityEngine
             {
                 rb.velocity.y += gravity * rb.gravityScale * dt;
                 var body = rb.GetComponent<Collider2D>();
+                var solid = body != null && !body.isTrigger;
                 rb.transform.position += new Vector3(0, rb.velocity.y * dt, 0);
-                foreach (var w in walls.Where(w => body != null && !body.isTrigger && Overlaps(body, w)))
+                foreach (var w in walls.Where(w => solid && Overlaps(body, w)))
                 {
                     rb.transform.position += new Vector3(0, rb.velocity.y > 0 ? w.min.y - body.max.y : w.max.y - body.min.y, 0);
                     rb.velocity.y = 0;
                 }
                 rb.transform.position += new Vector3(rb.velocity.x * dt, 0, 0);
-                foreach (var w in walls.Where(w => body != null && !body.isTrigger && Overlaps(body, w)))
+                foreach (var w in walls.Where(w => solid && Overlaps(body, w)))
                 {
                     rb.transform.position += new Vector3(rb.velocity.x > 0 ? w.min.x - body.max.x : w.max.x - body.min.x, 0, 0);
                     rb.velocity.x = 0;
@@ -120,9 +121,15 @@ namespace UnityEngine
             return near <= far;
         }
 
-        public static Collider2D OverlapCircle(Vector2 point, float radius, LayerMask layerMask) =>
-            Live<Collider2D>().FirstOrDefault(c => (layerMask.value & 1 << c.gameObject.layer) != 0
-                && Distance(point.x, c.min.x, c.max.x) * Distance(point.x, c.min.x, c.max.x) + Distance(point.y, c.min.y, c.max.y) * Distance(point.y, c.min.y, c.max.y) <= radius * radius);
+        public static Collider2D OverlapCircle(Vector2 point, float radius, LayerMask layerMask)
+        {
+            foreach (var c in Live<Collider2D>().Where(c => (layerMask.value & 1 << c.gameObject.layer) != 0))
+            {
+                float dx = Distance(point.x, c.min.x, c.max.x), dy = Distance(point.y, c.min.y, c.max.y);
+                if (dx * dx + dy * dy <= radius * radius) return c;
+            }
+            return null;
+        }
 
         static float Distance(float p, float min, float max) => Math.Max(Math.Max(min - p, p - max), 0);
     }
