@@ -72,9 +72,11 @@ public class LevelTests
         Application.isQuitCalled = false;
         Scene.Make("GameOverMenu", 0, 0).AddComponent<GameOver_script>().QuitGame();
         Assert.True(Application.isQuitCalled);
+        Life_script.lifeCounter = 0;
         mainMenu.PlayGame();
-        Scene.Run(1f / 60);
+        Scene.Run(0.1f);
         Assert.Equal("Level 1", SceneManager.activeScene);
+        Assert.Equal(15, Life_script.lifeCounter);
         Assert.True(Level1.player != null);
     }
 

@@ -94,10 +94,17 @@ public class PlayerTests
         Assert.True(Level1.player != null && Level1.player != player);
         Assert.Equal("x 14", Level1.lives.text.text);
 
+        Scene.Box("Scientist", 0, 0.5f, true);
+        Scene.Box("SpikeBall", 0, 0.5f, true);
+        Scene.Run(1.1f);
+        Assert.Equal(13, Life_script.lifeCounter);
+        Scene.Run(2f);
+
         player = Level1.player;
         player.transform.position = new Vector3(0, -25, 0);
         Scene.Run(1f / 60);
         Assert.True(player == null);
+        Assert.Equal(12, Life_script.lifeCounter);
         Scene.Run(2.1f);
         Assert.True(Level1.player != null);
 

@@ -7,6 +7,7 @@ public class Main_Menu_script : MonoBehaviour
 
     public void PlayGame()
     {
+        Life_script.lifeCounter = 15;
         SceneManager.LoadScene(sceneName);
     }
 

@@ -13,6 +13,7 @@ public class PlayerController : MonoBehaviour
     private float moveInput;
     private Rigidbody2D rb;
     private bool isGrounded;
+    private bool isDying;
     public Transform GroundCheck;
     public float checkRadius;
     public LayerMask whatIsGround;
@@ -89,6 +90,7 @@ public class PlayerController : MonoBehaviour
         if (Health <= 0)
         {
             GameMaster_script.KillPlayer(this);
+            Life_script.lifeCounter--;
         }
     }
 
@@ -105,6 +107,8 @@ public class PlayerController : MonoBehaviour
 
     IEnumerator Die()
     {
+        if (isDying) yield break;
+        isDying = true;
         yield return new WaitForSeconds(1);
         GameMaster_script.KillPlayer(this);
         Life_script.lifeCounter--;
