@@ -107,7 +107,10 @@ public class PlayerController : MonoBehaviour
 
     IEnumerator Die()
     {
-        if (isDying) yield break;
+        if (isDying)
+        {
+            yield break;
+        }
         isDying = true;
         yield return new WaitForSeconds(1);
         GameMaster_script.KillPlayer(this);
