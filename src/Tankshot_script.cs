@@ -14,7 +14,7 @@ public class Tankshot_script : MonoBehaviour
     // Start is called before the first frame update
    void Start()
    {
-       StartCoroutine(Another);
+       StartCoroutine(Shoot());
    }
 
      void Shot(){
@@ -24,13 +24,7 @@ public class Tankshot_script : MonoBehaviour
           yield return new WaitForSeconds(3);
          Shot();
          
-         StartCoroutine(Another);
-     }
-
-     IEnumerator Another{
-         get{
-             return Shoot();
-         }
+         StartCoroutine(Shoot());
      }
 
 }
