@@ -15,10 +15,10 @@ public class Tankball_script : MonoBehaviour
 
     void OnTriggerEnter2D(Collider2D hitInfo)
     {
-        PlayerController PlayerController = hitInfo.GetComponent<PlayerController>();
-        if (PlayerController != null)
+        PlayerController playerController = hitInfo.GetComponent<PlayerController>();
+        if (playerController != null)
             {
-                PlayerController.TakeDamage(damage);
+                playerController.TakeDamage(damage);
                 Destroy(gameObject);
             }
 
